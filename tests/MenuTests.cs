@@ -5,7 +5,7 @@ using Xunit;
 
 public class MenuTests
 {
-	const string Play = "click 540 576", Sound = "click 112 1752";
+	const string Sound = "click 112 1752";
 
 	static string NewFolder() => Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
 
@@ -23,7 +23,7 @@ public class MenuTests
 	[Fact]
 	public void ButtonsAndEscapeLeaveTheMenu()
 	{
-		Assert.EndsWith("fx plays click at volume 1\nload Select_Scene\nbox loading\n", Run(NewFolder(), Play, ""));
+		Assert.EndsWith("fx plays click at volume 1\nload Select_Scene\nbox loading\n", Run(NewFolder(), "click 540 576", ""));
 		Assert.Contains("load HighScore", Run(NewFolder(), "click 540 816"));
 		Assert.Contains("open https://play.google.com/store/apps/details?id=", Run(NewFolder(), "click 540 1056"));
 		Assert.Contains("open https://play.google.com/store/apps/developer?id=", Run(NewFolder(), "click 540 1296"));
